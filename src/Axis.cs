@@ -1,0 +1,6 @@
+enum Axis
+{
+    X,
+    Y,
+    X_AND_Y
+}
