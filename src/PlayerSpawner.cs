@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class PlayerSpawner : MonoBehaviour {
+    public GameObject prefab;
+
+	void Start () {
+        Instantiate(prefab, transform.position, transform.localRotation);
+	}
+}
